@@ -1,0 +1,134 @@
+using System.Drawing;
+
+namespace GarroTra.Utilities.ColorUtilities
+{
+	/// <summary>
+	/// Colour stored as four bytes; H, S and L are read back through System.Drawing.Color, so hue
+	/// is scaled to 0..1 and brightness is HSL lightness.
+	/// </summary>
+	public class ColorRGB
+	{
+		public byte R;
+
+		public byte G;
+
+		public byte B;
+
+		public byte A;
+
+		/// <summary>
+		/// Default is opaque white, every channel 255.
+		/// </summary>
+		public ColorRGB()
+		{
+			R = byte.MaxValue;
+			G = byte.MaxValue;
+			B = byte.MaxValue;
+			A = byte.MaxValue;
+		}
+
+		public ColorRGB(Color value)
+		{
+			R = value.R;
+			G = value.G;
+			B = value.B;
+			A = value.A;
+		}
+
+		public static implicit operator Color(ColorRGB rgb)
+		{
+			return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
+		}
+
+		public static explicit operator ColorRGB(Color c)
+		{
+			return new ColorRGB(c);
+		}
+
+		public static ColorRGB FromHSL(double H, double S, double L)
+		{
+			return FromHSLA(H, S, L, 1.0);
+		}
+
+		/// <summary>
+		/// H, S and L are expected in 0..1. Alpha above 1 is clamped; values below 0 are not, and
+		/// Convert.ToByte throws on them.
+		/// </summary>
+		public static ColorRGB FromHSLA(double H, double S, double L, double A)
+		{
+			if (A > 1.0)
+			{
+				A = 1.0;
+			}
+			double val = L;
+			double val2 = L;
+			double val3 = L;
+			// Upper chroma bound: for L <= 0.5 it is L*(1+S), otherwise L+S-L*S. Example L=0.5,
+			// S=1 gives 1.0.
+			double value = ((!(L <= 0.5)) ? (L + S - L * S) : (L * (1.0 + S)));
+			// Zero only when L is 0, so the result stays black at any hue.
+			if (value > 0.0)
+			{
+				// Lower bound, mirrored around L. Example L=0.5, value=1 gives 0.
+				double num = L + L - value;
+				double num2 = (value - num) / value;
+				H *= 6.0;
+				// Hue sector 0..5 and fraction inside it. H=1.0 gives sector 6, which matches no
+				// case and leaves grey at L.
+				int num3 = (int)H;
+				double num4 = H - (double)num3;
+				// Ramp across the sector. Example H=0.25: H*6=1.5, sector 1, fraction 0.5.
+				double num5 = value * num2 * num4;
+				double num6 = num + num5;
+				double num7 = value - num5;
+				switch (num3)
+				{
+				case 0:
+					val = value;
+					val2 = num6;
+					val3 = num;
+					break;
+				case 1:
+					val = num7;
+					val2 = value;
+					val3 = num;
+					break;
+				case 2:
+					val = num;
+					val2 = value;
+					val3 = num6;
+					break;
+				case 3:
+					val = num;
+					val2 = num7;
+					val3 = value;
+					break;
+				case 4:
+					val = num6;
+					val2 = num;
+					val3 = value;
+					break;
+				case 5:
+					val = value;
+					val2 = num;
+					val3 = num7;
+					break;
+				}
+			}
+			// Convert.ToByte rounds to nearest, with ties to even, so 0.5*255=127.5 becomes 128.
+			return new ColorRGB
+			{
+				R = System.Convert.ToByte(val * 255.0),
+				G = System.Convert.ToByte(val2 * 255.0),
+				B = System.Convert.ToByte(val3 * 255.0),
+				A = System.Convert.ToByte(A * 255.0)
+			};
+		}
+
+		public float H => ((Color)this).GetHue() / 360f;
+
+		public float S => ((Color)this).GetSaturation();
+
+		public float L => ((Color)this).GetBrightness();
+	}
+}

@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+
+namespace GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;
+
+/// <summary>
+/// Логика взаимодействия для MeasureNearDetailsView.xaml
+/// </summary>
+public partial class MeasureNearDetailsView : UserControl
+{
+    /// <summary>
+    /// Code-behind only builds the XAML; it has no logic.
+    /// </summary>
+    public MeasureNearDetailsView()
+    {
+        InitializeComponent();
+    }
+}

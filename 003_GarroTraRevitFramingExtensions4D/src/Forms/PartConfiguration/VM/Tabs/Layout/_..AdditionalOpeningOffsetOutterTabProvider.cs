@@ -1,0 +1,32 @@
+using GarroTra.Revit.FramingExtensions4D.Classes.Utils;
+using GarroTra.CommonControls.UI.TreeConfiguration.Classes;
+
+namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Additional opening offset tab for outer sheathing, which reuses the outer sheathing layout
+    /// pictures.
+    /// </summary>
+    public class AdditionalOpeningOffsetOutterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public AdditionalOpeningOffsetOutterTabProvider()
+        {
+            TAG = "AdditionalOpeningOffsetTab";
+            // An empty fallback caption means the caption is blank when the key has no
+            // translation.
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+
+            BaseImagePath = string.Format(@"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\");
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+            SetDefaultImages();
+        }
+        #region RefreshTabImages
+        /// <summary>
+        /// Has no body.
+        /// </summary>
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+        #endregion RefreshTabImages
+    }
+}

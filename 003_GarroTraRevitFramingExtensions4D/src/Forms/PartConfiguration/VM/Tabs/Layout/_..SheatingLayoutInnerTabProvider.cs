@@ -1,0 +1,32 @@
+using GarroTra.Revit.FramingExtensions4D.Classes.Utils;
+using GarroTra.CommonControls.UI.TreeConfiguration.Classes;
+
+namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Sheathing layout tab for the inner side; the Inner and Outer tabs share the tag
+    /// "SheathingLayoutTab".
+    /// </summary>
+    public class SheatingLayoutInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+        public SheatingLayoutInnerTabProvider()
+        {
+            TAG = "SheathingLayoutTab";
+            // The caption is blank when the key has no translation.
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+
+            BaseImagePath = string.Format(@"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\");
+            BaseImageName = "Sheathing_LayoutTree_Tab1";
+            SetDefaultImages();
+        }
+
+        #region RefreshTabImages
+        /// <summary>
+        /// Has no body.
+        /// </summary>
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+        #endregion RefreshTabImages
+    }
+}

@@ -1,0 +1,31 @@
+using GarroTra.Revit.FramingExtensions4D.Classes.Utils;
+using GarroTra.CommonControls.UI.TreeConfiguration.Classes;
+
+namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Sheathing mark tab for the outer side, which reuses the outer sheathing layout pictures.
+    /// </summary>
+    public class SheatingMarkOuterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public SheatingMarkOuterTabProvider()
+        {
+            TAG = "SheatingMarkTab";
+            // The caption is blank when the key has no translation.
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+            
+            BaseImagePath = string.Format(@"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\");
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+            SetDefaultImages();
+        }
+
+        #region RefreshTabImages
+        /// <summary>
+        /// Has no body.
+        /// </summary>
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+        #endregion RefreshTabImages
+    }
+}
