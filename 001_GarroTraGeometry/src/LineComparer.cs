@@ -12,12 +12,12 @@ namespace GarroTra.Geometry {
         }
 
         /// <summary>
-        /// Hash joins the text of both end points in order, so lines that AreLinesEqual treats as
-        /// equal can still fall into different buckets.
+        /// Hash combines the text of both end points regardless of their order, as AreLinesEqual
+        /// matches lines in either direction.
         /// </summary>
         public int GetHashCode(Line obj) {
             try {
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             } catch { }
             // Falls back to the object's own hash when reading the end points throws.
             return obj.GetHashCode();

@@ -1,0 +1,8 @@
+namespace GarroTra.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}

@@ -1,0 +1,17 @@
+namespace GarroTra.Revit.FramingDimensioning.BusinessLogic.Model.Rule {
+    /// <summary>
+    /// Which point-based elements a rule takes: all, only face based, or only hosted ones.
+    /// </summary>
+    public enum PointFaceOrHostBasedFilter {
+        None,
+        OnlyFaceBased,
+        OnlyHosted
+    }
+
+    /// <summary>
+    /// Element filter settings of a dimensioning rule.
+    /// </summary>
+    public class FilterElementsConfiguration {
+        public PointFaceOrHostBasedFilter FaceOrHostBasedFilter { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GarroTra.HelpWindow.ToolTipModlessWindow
+{
+    /// <summary>
+    /// One entry of the modeless help window.
+    /// </summary>
+    public class HelpItem
+    {
+    }
+}
