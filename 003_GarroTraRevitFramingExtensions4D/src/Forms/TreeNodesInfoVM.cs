@@ -22,7 +22,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
         TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""),
                                         "pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png",
                                         "WindowFraming",
-                                        "pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+                                        "WindowFraming");
 
         TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(Classes.Utils.FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""),
                                         "pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png",

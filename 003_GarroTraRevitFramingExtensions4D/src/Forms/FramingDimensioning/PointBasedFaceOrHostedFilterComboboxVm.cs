@@ -4,7 +4,6 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning
     using GarroTra.CommonControls.UI;
     using GarroTra.CommonControls.UI.DisplayModel;
     using GarroTra.Common.Model;
-    using BusinessLogic.Model.Rule;
     using GarroTra.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
     using Localization = Ac.Mui.Localization;
 

@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using GarroTra.Revit.FramingExtensions4D.Classes.Library.ViewModel;
 
 namespace GarroTra.Revit.FramingExtensions4D.Classes.Library.View;
 

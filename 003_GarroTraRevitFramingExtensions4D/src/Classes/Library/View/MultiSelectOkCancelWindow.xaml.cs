@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using GarroTra.Revit.FramingExtensions4D.Classes.Library.ViewModel;
-using GarroTra.Wpf.Extensions.Helpers;
 
 namespace GarroTra.Revit.FramingExtensions4D.Classes.Library.View;
 

@@ -1,9 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using GarroTra.BimCore.Drawing;
-using GarroTra.BimCore.Drawing.Section.Base;
-using GarroTra.Revit.FramingExtensions4D.Classes.Library.ViewModel;
-using GarroTra.Utilities.Extensions;
 using GarroTra.Wpf.Preload;
 
 namespace GarroTra.Revit.FramingExtensions4D.Classes.Library.View;

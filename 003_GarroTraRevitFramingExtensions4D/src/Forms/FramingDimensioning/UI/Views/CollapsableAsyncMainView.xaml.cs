@@ -112,7 +112,7 @@ public partial class CollapsableAsyncMainView : Window
     {
         // Switches between the width recorded at start and the collapsed width. The title is
         // cleared while collapsed and restored from the constructor argument when expanded.
-        if (Width == _widthCollapsed)
+        if (IsCollapsed())
         {
             Width = _widthOnStart;
             (((Button)sender).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsLeft");

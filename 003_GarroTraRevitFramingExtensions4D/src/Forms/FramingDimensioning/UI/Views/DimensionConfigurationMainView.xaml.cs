@@ -1,4 +1,3 @@
-using GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
 using GarroTra.Common.UI.ViewInitialization;
 using GarroTra.Common.UI.ViewInitialization.ViewInitiliazers;
 using GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;

@@ -1,4 +1,3 @@
-using GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
 using System.Windows.Controls;
 
 namespace GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views;

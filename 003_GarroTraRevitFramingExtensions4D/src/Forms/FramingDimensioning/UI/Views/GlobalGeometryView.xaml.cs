@@ -1,5 +1,3 @@
-using GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-
 namespace GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 {
     /// <summary>

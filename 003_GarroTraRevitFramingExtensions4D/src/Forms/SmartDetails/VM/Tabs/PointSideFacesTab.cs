@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using GarroTra.CommonControls.UI.TreeConfiguration.Classes;
 
 using GarroTra.Wpf.Extensions.EventsHandlers.WeakAction;
+using GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using Brushes = System.Windows.Media.Brushes;
 
 namespace GarroTra.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

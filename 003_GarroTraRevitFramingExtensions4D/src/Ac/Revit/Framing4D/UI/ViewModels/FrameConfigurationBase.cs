@@ -4,7 +4,6 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
     using Autodesk.Revit.DB.Structure;
     using GarroTra.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
     using GarroTra.Revit.FramingExtensions4D.Classes.Utils;
-    using GarroTra.Revit.FramingExtensions4D.Forms.Common.Analyze.Configuration;
 
     /// <summary>
     /// Named reference to a framing configuration, with its type and structural material.

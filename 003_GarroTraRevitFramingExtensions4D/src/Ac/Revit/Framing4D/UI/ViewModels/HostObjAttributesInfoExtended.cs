@@ -4,7 +4,6 @@ namespace Ac.Revit.Framing4D.UI.ViewModels
     using System.Drawing;
     using Autodesk.Revit.DB;
     using GarroTra.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
-    using GarroTra.Revit.UnitUtilities;
     using GarroTra.ElementUtils.ElementTypeUtils;
     using System.Windows;
 

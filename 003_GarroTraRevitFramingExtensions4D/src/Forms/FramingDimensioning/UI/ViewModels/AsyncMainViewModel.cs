@@ -1,0 +1,8 @@
+namespace GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
+
+/// <summary>
+/// View model of the collapsible main window.
+/// </summary>
+public class AsyncMainViewModel
+{
+}

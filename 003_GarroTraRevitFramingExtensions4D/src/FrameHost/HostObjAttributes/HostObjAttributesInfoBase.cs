@@ -1,0 +1,17 @@
+namespace GarroTra.Revit.FramingExtensions4D.FrameHost.HostObjAttributes
+{
+    /// <summary>
+    /// Saved information about a wall or floor type.
+    /// </summary>
+    public class HostObjAttributesInfoBase
+    {
+        public HostObjAttributesInfoBase() { }
+
+        public HostObjAttributesInfoBase(Autodesk.Revit.DB.HostObjAttributes hostType)
+        {
+            Name = hostType?.Name;
+        }
+
+        public string Name { get; set; }
+    }
+}

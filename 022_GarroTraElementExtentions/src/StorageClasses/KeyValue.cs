@@ -1,0 +1,11 @@
+namespace GarroTra.ElementExtentions.StorageClasses
+{
+    /// <summary>
+    /// A setting kept in an element's stored data under its key.
+    /// </summary>
+    public class KeyValue
+    {
+        public string Key { get; set; }
+        public string Value { get; set; }
+    }
+}
