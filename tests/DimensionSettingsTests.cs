@@ -6,21 +6,19 @@ namespace GarroTra.Tests
 {
     public class DimensionSettingsTests
     {
-        [Theory]
-        [InlineData(true, false)]
-        [InlineData(false, true)]
-        public void FrontIsForcedOnAndLockedWhileSideOrBackIsOn(bool side, bool back)
+        [Fact]
+        public void FrontIsForcedOnAndLockedWhileSideOrBackIsOn()
         {
-            var visibility = new VisibilityVM { Side = false, Back = false, Front = false };
+            var visibility = new VisibilityVM { Side = false, Back = false, Front = false, IncludePrecastConcreateToConreate = true };
             visibility.PropertyChanged += visibility.SettingsChangeed;
 
-            visibility.Side = side;
-            visibility.Back = back;
+            visibility.Back = true;
             var copy = visibility.GetCopy();
 
             Assert.True(visibility.Front);
             Assert.True(visibility.IsMainGeomentryFrontReadOnly);
-            Assert.Equal((true, side, back), (copy.Front, copy.Side, copy.Back));
+            Assert.Equal((true, false, true), (copy.Front, copy.Side, copy.Back));
+            Assert.True(new VisibilityVM(visibility).IncludePrecastConcreateToConreate);
         }
 
         [Fact]

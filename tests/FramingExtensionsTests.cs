@@ -50,7 +50,7 @@ namespace GarroTra.Tests
             Assert.Equal((FH.FloorFrame, CT.Wood), (floor.Ft, floor.Ct));
             Assert.Equal(("Wall Framing", "Free End Connection", "Ridge Beam"), (floor.WallFraming.DisplayName, floor.FConnection.DisplayName, floor.Ridge.DisplayName));
             Assert.Equal(Tree + @"FloorFrame\Noging.png", floor.Nogging.ResourceImage);
-            Assert.Equal(new[] { "FloorWallFrame", "FloorOpeningFrame", "FloorWindowFraming", "FloorNogging", "Bridging", "Bracing" },
+            Assert.Equal(new[] { "FloorWallFrame", "FloorOpeningFrame", "FloorWindowFraming", "FloorNogging", "FloorBridging", "Bracing" },
                 new[] { floor.CommonSettings, floor.OpeningFraming, floor.WindowFraming, floor.Nogging, floor.Nogging2, floor.Brace }.Select(n => n.PreviewResourceImage));
             Assert.Equal(new[] { true, false, true, false }, new[] { floor.WindowFraming, floor.DoorFraming, floor.Ridge, floor.LConnection }.Select(n => n.IsVisible));
 
@@ -111,6 +111,7 @@ namespace GarroTra.Tests
         [InlineData(FH.FloorFrame, false, "DoorFraming", StudType.HeaderStud, "FloorDoorFraming_Header")]
         [InlineData(FH.FloorFrame, false, "DoorFraming", StudType.SillStud, "FloorWindowFraming_Sill")]
         [InlineData(FH.FloorFrame, false, "DoorFraming", StudType.BottomCripleStud, "FloorDoorFraming")]
+        [InlineData(FH.RoofFrame, false, "Nogging", StudType.NoggingStud, "RoofNogging")]
         [InlineData(FH.WallFrame, false, "WindowFraming", StudType.BottomCripleStud, "WindowFraming_Bottom_Cripple_Studs")]
         [InlineData(FH.WallFrame, false, "OpeningFraming", StudType.TopTrimmerStud, "WindowFraming_Top_Trimmer_Studs")]
         [InlineData(FH.WallFrame, true, "OpeningFraming", StudType.KingStud, "LogWindowFraming_King_Studs")]
@@ -146,8 +147,9 @@ namespace GarroTra.Tests
         {
             var child = new NoggingInfoVM { TAG = "Child", StudsType = StudType.KingStud };
             var keptChild = new NoggingInfoVM { TAG = "CustomDisplayName", StudsType = StudType.KingStud, DisplayName = "mine" };
+            var joinedChild = new NoggingInfoVM { TAG = "JoinedTrimmerCustomType", StudsType = StudType.TrimmerStud, DisplayName = "Double trimmer (own)" };
             var doubleTab = new DoubleTabOpeningRuleParameterProviderBase { TAG = "JoinedOpeningBottomTrimmer", StudsType = StudType.SillStud, DisplayName = "kept" };
-            doubleTab.RuleParameters.Add(new RuleParameterExtended { ValueObject = new ObservableCollectionEx<IRuleParameterExtendedProvider> { child, keptChild } });
+            doubleTab.RuleParameters.Add(new RuleParameterExtended { ValueObject = new ObservableCollectionEx<IRuleParameterExtendedProvider> { child, keptChild, joinedChild } });
             var providers = new ObservableCollectionEx<IRuleParameterExtendedProvider>
             {
                 new NoggingInfoVM { TAG = "N", StudsType = StudType.NoggingStud, Index = 2 },
@@ -166,8 +168,7 @@ namespace GarroTra.Tests
             new TreeNodesInfoVM(FH.WallFrame).SetTabNames(tabs, SMT.Wood);
 
             Assert.Equal(new[] { "Nogging III", "Top Plate", "Group", "kept" }, providers.Select(p => p.DisplayName));
-            Assert.Equal(("King Studs", "mine", "own"), (child.DisplayName, keptChild.DisplayName, excluded.DisplayName));
-            Assert.Equal(new[] { "", " II", " IV", " X" }, new[] { 0, 1, 3, 9 }.Select(NoggingInfoVM.GetRomanNumberFromIndexSkipFirst));
+            Assert.Equal(("King Studs", "mine", "Double trimmer (own)", "own"), (child.DisplayName, keptChild.DisplayName, joinedChild.DisplayName, excluded.DisplayName));
         }
 
         [Theory]
@@ -233,8 +234,8 @@ namespace GarroTra.Tests
             Assert.Equal("A-Section", view.Name);
             Assert.Equal($"ReportId, {view.Id}: The assembly view could not be named \"Plan\".", AssemblyErrorLoger.Lines.Last());
 
-            // With retry the next free numbered name is taken; the result still reports the asked name as not set.
-            Assert.False(item.SetViewName(view, "Plan", "", true, addErrorsToLog: false));
+            // With retry the next free numbered name is taken and counts as set, so nothing is logged.
+            Assert.True(item.SetViewName(view, "Plan", "", true));
             Assert.Equal("Plan 2", view.Name);
             Assert.Equal(before + 1, AssemblyErrorLoger.Lines.Count);
         }

@@ -32,6 +32,7 @@ namespace GarroTra.Tests
     {
         [Theory]
         [InlineData(0.0, 1.0, 0.5, 255, 0, 0)]
+        [InlineData(1.0, 1.0, 0.5, 255, 0, 0)]
         [InlineData(1.0 / 3, 1.0, 0.5, 0, 255, 0)]
         [InlineData(0.25, 1.0, 0.25, 64, 128, 0)]
         [InlineData(0.5, 0.0, 0.5, 128, 128, 128)]
@@ -65,6 +66,8 @@ namespace GarroTra.Tests
             SetLibraryPaths(application, "Lib", "new");
 
             Assert.Equal(new Dictionary<string, string> { ["Other"] = "x", ["T4B Lib"] = "new" }, host.GetLibraryPaths());
+            RemoveLibraryPath(application, "Lib", "new");
+            Assert.Equal(new Dictionary<string, string> { ["Other"] = "x" }, host.GetLibraryPaths());
         }
     }
 
@@ -188,8 +191,10 @@ namespace GarroTra.Tests
             var inFolder = GetFileNameInFolder(@"x\y.xml", folder, FileExistsAction.None);
             Assert.True(Directory.Exists(Path.Combine(folder, "x")));
             File.WriteAllText(inFolder, "1");
+            Assert.Equal(Path.Combine(folder, @"x\y1.xml"), GetFileNameInFolder(@"x\y.xml", folder, FileExistsAction.AddIndex));
             GetFileNameInFolder(@"x\y.xml", folder, FileExistsAction.Delete);
             Assert.False(File.Exists(inFolder));
+            File.WriteAllText(GetFileNameInFolder(@"z\w.xml", folder, FileExistsAction.None), "2");
 
             Assert.True(Directory.Exists(GetFolderInApplicationDataAndToolFolder("Logs")));
             Assert.False(Directory.Exists(GetApplicationDataAndToolFolder("Tool")));
@@ -242,7 +247,9 @@ namespace GarroTra.Tests
 
             Assert.Null(DeserializeXmlFromPath(typeof(Settings), path, true));
             Assert.ThrowsAny<InvalidOperationException>(() => DeserializeXmlFromPath(typeof(Settings), path));
-            Assert.Null(DeserializeXml(typeof(Settings), path, true));
+            SerializeXml(new List<string> { "a" }, "other.xml");
+            Assert.Null(DeserializeXml(typeof(Settings), "other.xml", true));
+            Assert.ThrowsAny<InvalidOperationException>(() => DeserializeXml(typeof(Settings), "other.xml", false));
         }
 
         [Fact]

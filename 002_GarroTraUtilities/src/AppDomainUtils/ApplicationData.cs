@@ -145,8 +145,8 @@ namespace GarroTra.Utilities.AppDomainUtils
 						{
 							do
 							{
-								// Only the leaf of FileName is numbered, so the subfolder part is
-								// dropped and the numbered file lands directly in folderPath.
+								// Only the leaf of FileName is numbered; the numbered file lands
+								// beside the original in folderPath, which holds the subfolders.
 								var name = Path.GetFileNameWithoutExtension(FileName) + n + Path.GetExtension(FileName);
 								fileName = Path.Combine(folderPath, name);
 								n++;
@@ -195,18 +195,15 @@ namespace GarroTra.Utilities.AppDomainUtils
 		public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
 		{
 			var fldPath = Folder;
-			// Subfolders from FileName are created only when Folder itself was missing.
-			if (!Directory.Exists(fldPath))
+			// Folder and the subfolders named in FileName are created whenever they are missing.
+			Directory.CreateDirectory(fldPath);
+			var strArray = FileName.Split('\\');
+			var path = Folder;
+			// The last segment is the file name, so the loop stops one short of it.
+			for (var i = 0; i < strArray.Length - 1; i++)
 			{
-				Directory.CreateDirectory(fldPath);
-				var strArray = FileName.Split('\\');
-				var path = Folder;
-				// The last segment is the file name, so the loop stops one short of it.
-				for (var i = 0; i < strArray.Length - 1; i++)
-				{
-					path = path + "\\" + strArray[i];
-					if (!Directory.Exists(path)) Directory.CreateDirectory(path);
-				}
+				path = path + "\\" + strArray[i];
+				if (!Directory.Exists(path)) Directory.CreateDirectory(path);
 			}
 
 			var fileName = fldPath + "\\" + FileName;
@@ -226,7 +223,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 						{
 							do
 							{
-								var name = Path.GetFileNameWithoutExtension(FileName) + n + Path.GetExtension(FileName);
+								var name = Path.ChangeExtension(FileName, null) + n + Path.GetExtension(FileName);
 								fileName = Path.Combine(fldPath, name);
 								n++;
 							} while (File.Exists(fileName));
@@ -237,7 +234,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 						n = 1;
 						do
 						{
-							var name = Path.GetFileNameWithoutExtension(FileName) + n + Path.GetExtension(FileName);
+							var name = Path.ChangeExtension(FileName, null) + n + Path.GetExtension(FileName);
 							fileName = Path.Combine(fldPath, name);
 							n++;
 						} while (File.Exists(fileName));
@@ -537,7 +534,8 @@ namespace GarroTra.Utilities.AppDomainUtils
 		}
 
 		/// <summary>
-		/// Returns null on any error as well as on a missing file; catchExceptions is not read.
+		/// Returns null on a missing file. On any other error it returns null when catchExceptions
+		/// is true; otherwise the exception reaches the caller.
 		/// </summary>
 		public static object DeserializeXml(Type oSerializationClass, string sFileName,
 			bool catchExceptions)
@@ -551,6 +549,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 			}
 			catch (Exception)
 			{
+				if (!catchExceptions) throw;
 				return null;
 			}
 		}
@@ -677,6 +676,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 
 		public static void RemoveLibraryPath(UIControlledApplication application, string displayName, string libraryPath)
 		{
+			RemoveFromLibraryPath(application, displayName);
 		}
 
 		/// <summary>

@@ -221,9 +221,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 			try
 			{
 				var url = GetHelpUrl();
-				// GetHelpUrl defaults to empty, never null, so this check does not skip an empty
-				// URL.
-				if(url != null)
+				if(!string.IsNullOrWhiteSpace(url))
 					HttpLinkLauncher.OpenLink(url);
 			}
 			catch (Exception ex)

@@ -73,8 +73,8 @@ namespace GarroTra.Utilities.ColorUtilities
 				double num = L + L - value;
 				double num2 = (value - num) / value;
 				H *= 6.0;
-				// Hue sector 0..5 and fraction inside it. H=1.0 gives sector 6, which matches no
-				// case and leaves grey at L.
+				// Hue sector 0..5 and fraction inside it. H=1.0 gives sector 6, the same hue as 0,
+				// so it counts as sector 0.
 				int num3 = (int)H;
 				double num4 = H - (double)num3;
 				// Ramp across the sector. Example H=0.25: H*6=1.5, sector 1, fraction 0.5.
@@ -83,6 +83,7 @@ namespace GarroTra.Utilities.ColorUtilities
 				double num7 = value - num5;
 				switch (num3)
 				{
+				case 6:
 				case 0:
 					val = value;
 					val2 = num6;

@@ -265,10 +265,8 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
 
                 _nogging2.ResourceImage = "pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            // This runs for every material. Nogging2 always ends with the "Bridging" preview key,
-            // even after a floor or roof builder has set its prefixed key such as "FloorBridging".
-            _nogging2.PreviewResourceImage = "Bridging";
 
             // The folder name comes from the enum name. For example, FloorFrame gives
             // ...\Tree\FloorFrame\Noging.png, so renaming an enum member also changes the image
@@ -1026,7 +1024,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
 
                 case Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Wood:
                     if (Ft != Classes.DataClasses.FrameHostType.WallFrame)
-                        type = "Floor";
+                        type = Ft == Classes.DataClasses.FrameHostType.RoofFrame ? "Roof" : "Floor";
                     break;
             }
 
@@ -1203,9 +1201,9 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
 
                                         // Double-tab opening providers hold nested provider
                                         // collections inside their rule parameter values. These
-                                        // children are renamed by the same rules, except that
+                                        // children are renamed by the same rules, so
                                         // JoinedOpeningBottomTrimmer and JoinedTrimmerCustomType
-                                        // children are renamed.
+                                        // children keep their names too.
                                         if (rp is Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase dvb)
                                         {
                                             try
@@ -1216,7 +1214,8 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
                                                     {
                                                         foreach (var rpChild in irp)
                                                         {
-                                                            if (rpChild != null && rpChild.TAG != "CustomHeaderSill" && rpChild.TAG != "CustomDisplayName")
+                                                            if (rpChild != null && rpChild.TAG != "CustomHeaderSill" && rpChild.TAG != "CustomDisplayName" &&
+                                                                rpChild.TAG != "JoinedOpeningBottomTrimmer" && rpChild.TAG != "JoinedTrimmerCustomType")
                                                             {
                                                                 string tabName2 = this.GetTabName(this.Ct,
                                                                     rpChild.TAG, rpChild.GroupName,

@@ -8,7 +8,8 @@ namespace GarroTra.Revit.FramingExtensions4D.Classes.WorkShop
         #region сеттеры
         /// <summary>
         /// Returns false only when the view is non-null and its final name differs from prefix +
-        /// name. A null view, a blank combined name, or any exception leaves it returning true.
+        /// the name last tried (with retry, a numbered name that was applied counts as set). A null
+        /// view, a blank combined name, or any exception leaves it returning true.
         /// </summary>
         public bool SetViewName(Autodesk.Revit.DB.View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -16,9 +17,9 @@ namespace GarroTra.Revit.FramingExtensions4D.Classes.WorkShop
             {
                 if (view != null && !string.IsNullOrWhiteSpace(viewNamePrefix + name))
                 {
+                    string newName = name;
                     if (tryToSetOtherNameIfFailedToSetPassedOne)
                     {
-                        string newName = name;
                         string s_ = newName;
                         while (s_.Length > 1 && char.IsDigit(s_[s_.Length - 1])) s_ = s_.Substring(0, s_.Length - 1);
                         for (int i = 1; i <= 50; i++)
@@ -39,9 +40,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else view.SetViewName(viewNamePrefix + name);
 
-                    // A numbered variant that was applied still fails this check, so the result is
-                    // false even when the view was renamed.
-                    if (view.GetViewName() != viewNamePrefix + name)
+                    if (view.GetViewName() != viewNamePrefix + newName)
                     {
                         if (addErrorsToLog)
                             Forms.AssemblyErrorReport.AssemblyErrorLoger.Log(WorkshopDrawings.Assembly.Log.ReportItemType.ReportId, view, 

@@ -18,13 +18,14 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning {
         public VisibilityVM() {}
 
         /// <summary>
-        /// Copies only Front, Side and Back; IncludePrecastConcreateToConreate and the read-only
-        /// flag keep their defaults.
+        /// Copies Front, Side, Back and IncludePrecastConcreateToConreate; the read-only flag keeps
+        /// its default.
         /// </summary>
         public VisibilityVM(VisibilityVM from) {
             Back = from.Back;
             Front = from.Front;
             Side = from.Side;
+            IncludePrecastConcreateToConreate = from.IncludePrecastConcreateToConreate;
         }
 
         public bool Front {

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using GarroTra.Wpf.Extensions.Helpers;
 
 namespace GarroTra.Revit.FramingExtensions4D.Classes.Library.View;
 
