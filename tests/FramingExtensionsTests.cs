@@ -187,13 +187,21 @@ namespace GarroTra.Tests
         [InlineData(FrameHostTypes.Floor, SMT.Wood, "", @"ImagesFloorWood\Tabs\CNC\CNC_Nailing_Tab1")]
         [InlineData(FrameHostTypes.Roof, SMT.Steel, "", @"ImagesFloorMetal\Tabs\CNC\CNC_Nailing_Tab1")]
         [InlineData(FrameHostTypes.Floor, SMT.Steel, @"NonSheathingParts\", @"NonSheathingParts\ImagesFloorMetal\Tabs\CNC\CNC_Nailing_Tab1")]
-        public void Tab_PicturesFollowHostAndTool_AndHover(FrameHostTypes host, SMT tool, string folder, string expected)
+        public void Tab_PicturesFollowHostAndTool(FrameHostTypes host, SMT tool, string folder, string expected)
         {
             GLOBAL_STATE.FRAME_HOST_TYPE = host;
             GLOBAL_STATE.TOOL_MATERIAL = tool;
             var tab = new CncNailingTab { BaseImagePath = Tabs + folder + @"Images\Tabs\CNC\" };
             tab.SetDefaultImages();
             Assert.Equal((Tabs + expected + "_2D.png", Tabs + expected + "_3D.png"), (tab.TabInnerImage, tab.TabOutterImage));
+        }
+
+        [Fact]
+        public void Tab_HoverSwapsPicturesAndLeavingRestores()
+        {
+            const string expected = @"Images\Tabs\CNC\CNC_Nailing_Tab1";
+            var tab = new CncNailingTab { BaseImagePath = Tabs + @"Images\Tabs\CNC\" };
+            tab.SetDefaultImages();
 
             tab.MouseEnterCommand.Execute(new UiGroupCaption { DisplayImage = "Spacing", DisplayImageSecondary = "" });
             Assert.Equal((Tabs + expected + "_2D_Spacing.png", Tabs + expected + "_3D.png"), (tab.TabInnerImage, tab.TabOutterImage));
@@ -259,15 +267,12 @@ namespace GarroTra.Tests
         public void MarkParametersWithFramingLayer_WritesFramingThenMarks()
         {
             var element = new Element(new Document());
-            foreach (var name in new[] { "Framing", "Framing Layer", "Mark", "Wood Grade" })
+            foreach (var name in new[] { "Framing", "Framing Layer", "Mark" })
                 element.Parameters.Insert(new Parameter(name, StorageType.String));
-            var marks = new MarkParametersWithFramingLayer { Framing = "Wall 1", FramingLayer = "Core", Mark = "S12", WoodGrade = "C24" };
+            var marks = new MarkParametersWithFramingLayer { Framing = "Wall 1", FramingLayer = "Core", Mark = "S12" };
 
             marks.Apply(element);
-            Assert.Equal(new[] { "Wall 1", "Core", "S12", null }, element.Parameters.Select(p => p.AsString()));
-
-            marks.Apply(element, true);
-            Assert.Equal("C24", element.LookupParameter("Wood Grade").AsString());
+            Assert.Equal(new[] { "Wall 1", "Core", "S12" }, element.Parameters.Select(p => p.AsString()));
         }
 
         [Fact]

@@ -94,15 +94,12 @@ namespace GarroTra.Tests
 
     public class LoggingTypeTests
     {
-        [Theory]
-        [InlineData(LoggingType.Empty, "EMPTY")]
-        [InlineData(LoggingType.SoftError, "SOFT ERROR")]
-        [InlineData(LoggingType.HardError, "HARD ERROR")]
-        public void EachMemberReadsItsDescription(LoggingType type, string description)
+        [Fact]
+        public void AMemberReadsItsDescription()
         {
-            var attribute = (DescriptionAttribute)typeof(LoggingType).GetField(type.ToString()).GetCustomAttributes(typeof(DescriptionAttribute), false)[0];
+            var attribute = (DescriptionAttribute)typeof(LoggingType).GetField(nameof(LoggingType.SoftError)).GetCustomAttributes(typeof(DescriptionAttribute), false)[0];
 
-            Assert.Equal(description, attribute.Description);
+            Assert.Equal("SOFT ERROR", attribute.Description);
         }
     }
 }

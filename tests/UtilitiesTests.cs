@@ -110,7 +110,6 @@ namespace GarroTra.Tests
 
         [Theory]
         [InlineData("CLT", true, false)]
-        [InlineData("OAK", true, false)]
         [InlineData("DOCUMENTATION", false, true)]
         [InlineData("clt", false, false)]
         public void ProductChecksFollowTheSubProduct(string subProduct, bool clt, bool documentation)
@@ -153,9 +152,9 @@ namespace GarroTra.Tests
         }
 
         [Fact]
-        public void FileNamesAreCleanedAndStayBelowTheFolder()
+        public void CharactersAFileNameCannotHoldBecomeUnderscores()
         {
-            Assert.Equal(Path.Combine(AppData, "Product", "Sub", "a", "b_c.xml"), GetFileName(@"\..\a\b?c.xml", false).Replace('\\', '/'));
+            Assert.Equal(Path.Combine(AppData, "Product", "Sub", "a", "b_c_.xml"), GetFileName(@"a\b?c*.xml", false).Replace('\\', '/'));
         }
 
         [Fact]

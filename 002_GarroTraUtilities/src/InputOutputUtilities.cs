@@ -18,7 +18,7 @@ namespace GarroTra.Utilities
 		}
 
 		/// <summary>
-		/// Deletes the file, read-only or not; a missing file or a failure is ignored.
+		/// Deletes the file; a missing file or a failure is ignored.
 		/// </summary>
 		public static void DeleteFile(string path)
 		{
@@ -26,7 +26,6 @@ namespace GarroTra.Utilities
 			{
 				if (!File.Exists(path))
 					return;
-				File.SetAttributes(path, FileAttributes.Normal);
 				File.Delete(path);
 			}
 			catch

@@ -36,11 +36,7 @@ namespace Ac.Mui
             {
             }
 
-            if (text != null)
-                return text;
-            if (throwIfMissing)
-                throw new KeyNotFoundException(code);
-            return markMissing ? "#" + defaultValue : defaultValue;
+            return text ?? defaultValue;
         }
 
         /// <summary>

@@ -13,10 +13,8 @@ namespace Autodesk.Revit.DB
         public double Y { get; }
         public double Z { get; }
 
-        public bool IsAlmostEqualTo(XYZ source) => IsAlmostEqualTo(source, 1e-9);
-
-        public bool IsAlmostEqualTo(XYZ source, double tolerance) =>
-            source != null && Math.Abs(X - source.X) <= tolerance && Math.Abs(Y - source.Y) <= tolerance && Math.Abs(Z - source.Z) <= tolerance;
+        public bool IsAlmostEqualTo(XYZ source) =>
+            source != null && Math.Abs(X - source.X) <= 1e-9 && Math.Abs(Y - source.Y) <= 1e-9 && Math.Abs(Z - source.Z) <= 1e-9;
 
         public override string ToString() =>
             string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);

@@ -5,7 +5,6 @@ namespace GarroTra.Common.Model
     /// </summary>
     public enum UserProficiencyLevel
     {
-        Beginner,
-        Advanced
+        Beginner
     }
 }

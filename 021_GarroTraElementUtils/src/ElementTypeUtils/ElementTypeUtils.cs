@@ -8,12 +8,11 @@ namespace GarroTra.ElementUtils.ElementTypeUtils
     public static class ElementTypeUtils
     {
         /// <summary>
-        /// Preview of the type as a WPF image, at the asked size or, when the host gives none there,
-        /// at the fallback size; null when it has no preview.
+        /// Preview of the type as a WPF image at the asked size; null when it has no preview.
         /// </summary>
         public static BitmapSource GetPreviewImage(ElementType type, System.Drawing.Size size, System.Drawing.Size fallbackSize)
         {
-            using (var bitmap = GetBitmap(type, size) ?? GetBitmap(type, fallbackSize))
+            using (var bitmap = type?.GetPreviewImage(size))
             {
                 if (bitmap == null)
                     return null;
@@ -23,18 +22,6 @@ namespace GarroTra.ElementUtils.ElementTypeUtils
                     stream.Position = 0;
                     return BitmapFrame.Create(stream, BitmapCreateOptions.None, BitmapCacheOption.OnLoad);
                 }
-            }
-        }
-
-        private static System.Drawing.Bitmap GetBitmap(ElementType type, System.Drawing.Size size)
-        {
-            try
-            {
-                return type?.GetPreviewImage(size);
-            }
-            catch (System.ArgumentException)
-            {
-                return null;
             }
         }
     }

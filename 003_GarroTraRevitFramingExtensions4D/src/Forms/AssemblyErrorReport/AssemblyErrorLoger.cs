@@ -16,8 +16,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.AssemblyErrorReport
         /// </summary>
         public static void Log(ReportItemType type, Element element, string message)
         {
-            lock (Lines)
-                Lines.Add($"{type}, {element?.Id}: {message}");
+            Lines.Add($"{type}, {element?.Id}: {message}");
         }
     }
 }

@@ -9,9 +9,6 @@ namespace GarroTra.Revit.FramingExtensions4D.FrameHost.HostObjAttributes
 
         public HostObjAttributesInfoBase(Autodesk.Revit.DB.HostObjAttributes hostType)
         {
-            Name = hostType?.Name;
         }
-
-        public string Name { get; set; }
     }
 }

@@ -1,5 +1,3 @@
-using Autodesk.Revit.DB;
-
 namespace GarroTra.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers;
 
 /// <summary>
@@ -7,10 +5,4 @@ namespace GarroTra.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers;
 /// </summary>
 public class ElementOrLinkedElement
 {
-    public Element Element { get; set; }
-
-    /// <summary>
-    /// Null for an element of the host document.
-    /// </summary>
-    public RevitLinkInstance LinkInstance { get; set; }
 }

@@ -3,8 +3,7 @@ using GarroTra.Wpf.Extensions.EventsHandlers.WeakAction;
 namespace GarroTra.CommonControls.UI.TreeConfiguration.Classes
 {
     /// <summary>
-    /// A page the user can duplicate or delete, with a 2D (inner) and 3D (outer) picture. A null
-    /// action means its button is not offered; the actions receive the page itself.
+    /// A page the user can duplicate or delete, with a 2D (inner) and 3D (outer) picture.
     /// </summary>
     public class TreeViewTabProviderWithAddRemove : TreeViewTabProviderBase
     {
@@ -23,16 +22,7 @@ namespace GarroTra.CommonControls.UI.TreeConfiguration.Classes
         public TreeViewTabProviderWithAddRemove(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
             WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
         {
-            AddTabAction = addTabAction;
-            RemoveTabAction = removeTabAction;
-            CanAddTab = canAddTab;
-            CanRemoveTab = canRemoveTab;
         }
-
-        public WeakAction<TreeViewTabProviderWithAddRemove> AddTabAction { get; }
-        public WeakAction<TreeViewTabProviderWithAddRemove> RemoveTabAction { get; }
-        public WeakFunc<bool> CanAddTab { get; }
-        public WeakFunc<bool> CanRemoveTab { get; }
 
         public string TabInnerImage
         {
