@@ -191,6 +191,7 @@ namespace GarroTra.Tests
             Assert.True(Directory.Exists(Path.Combine(folder, "x")));
             File.WriteAllText(inFolder, "1");
             Assert.Equal(Path.Combine(folder, @"x\y1.xml"), GetFileNameInFolder(@"x\y.xml", folder, FileExistsAction.AddIndex));
+            Assert.Equal(Path.Combine(folder, @"x\y1.xml"), GetFullPath(folder, @"x\y.xml", FileExistsAction.AddIndex));
             GetFileNameInFolder(@"x\y.xml", folder, FileExistsAction.Delete);
             Assert.False(File.Exists(inFolder));
             File.WriteAllText(GetFileNameInFolder(@"z\w.xml", folder, FileExistsAction.None), "2");

@@ -309,7 +309,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 						{
 							do
 							{
-								var name = Path.GetFileNameWithoutExtension(FileName) + n + Path.GetExtension(FileName);
+								var name = Path.ChangeExtension(FileName, null) + n + Path.GetExtension(FileName);
 								fileName = Path.Combine(folderPath, name);
 								n++;
 							} while (File.Exists(fileName));
@@ -320,7 +320,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 						n = 1;
 						do
 						{
-							var name = Path.GetFileNameWithoutExtension(FileName) + n + Path.GetExtension(FileName);
+							var name = Path.ChangeExtension(FileName, null) + n + Path.GetExtension(FileName);
 							fileName = Path.Combine(folderPath, name);
 							n++;
 						} while (File.Exists(fileName));
@@ -416,7 +416,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 						{
 							do
 							{
-								var name = Path.GetFileNameWithoutExtension(FileName) + n + Path.GetExtension(FileName);
+								var name = Path.ChangeExtension(FileName, null) + n + Path.GetExtension(FileName);
 								fileName = Path.Combine(folder, name);
 								n++;
 							} while (File.Exists(fileName));
@@ -427,7 +427,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 						n = 1;
 						do
 						{
-							var name = Path.GetFileNameWithoutExtension(FileName) + n + Path.GetExtension(FileName);
+							var name = Path.ChangeExtension(FileName, null) + n + Path.GetExtension(FileName);
 							fileName = Path.Combine(folder, name);
 							n++;
 						} while (File.Exists(fileName));
@@ -567,15 +567,16 @@ namespace GarroTra.Utilities.AppDomainUtils
 		}
 
 		/// <summary>
-		/// Copy then delete. Any existing target is removed first, and all errors are swallowed.
+		/// Copy then delete. An existing target is replaced only once the copy succeeds, and all
+		/// errors are swallowed.
 		/// </summary>
 		public static void RenameFile(string pathOld, string pathNew)
 		{
 			try
 			{
 				var source = GetFileName(pathOld, false);
-				var dest = GetFileName(pathNew, true);
-				File.Copy(source, dest);
+				var dest = GetFileName(pathNew, false);
+				File.Copy(source, dest, true);
 				File.Delete(source);
 			}
 			catch (Exception ex)

@@ -8,8 +8,8 @@ namespace GarroTra.Revit.FramingExtensions4D.Classes.WorkShop
         #region сеттеры
         /// <summary>
         /// Returns false only when the view is non-null and its final name differs from prefix +
-        /// the name last tried (with retry, a numbered name that was applied counts as set). A null
-        /// view, a blank combined name, or any exception leaves it returning true.
+        /// the name last tried (with retry, a numbered name that was applied counts as set), or when
+        /// an exception stops it. A null view or a blank combined name leaves it returning true.
         /// </summary>
         public bool SetViewName(Autodesk.Revit.DB.View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -38,7 +38,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Classes.WorkShop
                             catch { newName = name + i.ToString(); }
                         }
                     }
-                    else view.SetViewName(viewNamePrefix + name);
+                    else try { view.SetViewName(viewNamePrefix + name); } catch { }
 
                     if (view.GetViewName() != viewNamePrefix + newName)
                     {
@@ -49,7 +49,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch { return false; }
             return true;
         }
 

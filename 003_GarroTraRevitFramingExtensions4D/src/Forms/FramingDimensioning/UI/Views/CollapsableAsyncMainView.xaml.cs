@@ -111,7 +111,8 @@ public partial class CollapsableAsyncMainView : Window
     private void btnCollapseClick(object sender, RoutedEventArgs e)
     {
         // Switches between the width recorded at start and the collapsed width. The title is
-        // cleared while collapsed and restored from the constructor argument when expanded.
+        // cleared while collapsed and restored from the constructor argument, or without one from
+        // the title the window had before collapsing, when expanded.
         if (IsCollapsed())
         {
             Width = _widthOnStart;
@@ -122,6 +123,7 @@ public partial class CollapsableAsyncMainView : Window
         {
             Width = _widthCollapsed;
             (((Button)sender).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
+            _title ??= Title;
             Title = "";
         }
     }
