@@ -34,14 +34,14 @@ namespace GarroTra.Utilities.AppDomainUtils
 		/// </summary>
 		public static string GetApplicationDataAndToolFolder()
 		{
-			var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			var productF48 = Properties.Resources.ApplicationData_ProductF48;
 			var subProductF48 = Properties.Resources.ApplicationData_SubProductF48;
 			productF48 = ConfigAppDomain.GetValue("ApplicationData_ProductF48", productF48);
 			subProductF48 = ConfigAppDomain.GetValue("ApplicationData_SubProductF48", subProductF48);
 			subProductF48 = ConfigAppDomain.GetValue("ApplicationData_SubProductF48_HACK", subProductF48);
 			var folder = Path.Combine(productF48, subProductF48 );
-			return Path.Combine(str, folder);
+			return Path.Combine(appData, folder);
 		}
 
 		/// <summary>
@@ -61,12 +61,11 @@ namespace GarroTra.Utilities.AppDomainUtils
 		/// </summary>
 		public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
 		{
-			var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			var productF48 = Properties.Resources.ApplicationData_ProductF48;
 			productF48 = ConfigAppDomain.GetValue("ApplicationData_ProductF48", productF48);
-			var folder = toolName;
-			var folderPath = Path.Combine(productF48, folder);
-			var result = Path.Combine(str, folderPath); 
+			var folderPath = Path.Combine(productF48, toolName);
+			var result = Path.Combine(appData, folderPath); 
 			if(createIfNotExist)
 				if (!InputOutputUtilities.DirectoryExists(result)) InputOutputUtilities.CreateDirectory(result);
 			return result;
@@ -82,10 +81,10 @@ namespace GarroTra.Utilities.AppDomainUtils
 		
 		public static string GetApplicationData()
 		{
-			var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			var productF48 = Properties.Resources.ApplicationData_ProductF48;
 			productF48 = ConfigAppDomain.GetValue("ApplicationData_ProductF48", productF48);
-			return Path.Combine(str, productF48);
+			return Path.Combine(appData, productF48);
 		} 
 		
 
@@ -96,7 +95,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 		public static string GetFileName(string FileName, FileExistsAction fileExistsAction)
 		{
 			FileName = StringUtils.PrepareFileName(FileName);
-			var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			var productF48 = Properties.Resources.ApplicationData_ProductF48;
 			var subProductF48 = Properties.Resources.ApplicationData_SubProductF48;
 			productF48 = ConfigAppDomain.GetValue("ApplicationData_ProductF48", productF48);
@@ -110,22 +109,22 @@ namespace GarroTra.Utilities.AppDomainUtils
 			var path = Path.Combine(folder, FileName);
 			// FileName may carry subfolders, so the name and directory are split again after
 			// combining.
-			var str3 = Path.GetFileName(path);
+			var leafName = Path.GetFileName(path);
 			folder = Path.GetDirectoryName(path);
-			var folderPath = Path.Combine(str, folder);
+			var folderPath = Path.Combine(appData, folder);
 			if (!Directory.Exists(folderPath))
 			{
 				// Creates the folders one level at a time, starting under AppData.
-				var strArray = folder.Split('\\');
-				var str4 = str;
-				for (var i = 0; i < strArray.Length; i++)
+				var folderNames = folder.Split('\\');
+				var currentFolder = appData;
+				for (var i = 0; i < folderNames.Length; i++)
 				{
-					str4 = Path.Combine(str4, strArray[i]);
-					if (!Directory.Exists(str4)) Directory.CreateDirectory(str4);
+					currentFolder = Path.Combine(currentFolder, folderNames[i]);
+					if (!Directory.Exists(currentFolder)) Directory.CreateDirectory(currentFolder);
 				}
 			}
 
-			var fileName = folderPath + "\\" + str3;
+			var fileName = folderPath + "\\" + leafName;
 			if (File.Exists(fileName))
 			{
 				switch (fileExistsAction)
@@ -177,12 +176,12 @@ namespace GarroTra.Utilities.AppDomainUtils
 			var folderPath = Path.Combine(specialFolderPath, Folder);
 			if (!Directory.Exists(folderPath))
 			{
-				var strArray = Folder.Split('\\');
-				var str2 = specialFolderPath;
-				for (var i = 0; i < strArray.Length; i++)
+				var folderNames = Folder.Split('\\');
+				var currentFolder = specialFolderPath;
+				for (var i = 0; i < folderNames.Length; i++)
 				{
-					str2 = str2 + "\\" + strArray[i];
-					if (!Directory.Exists(str2)) Directory.CreateDirectory(str2);
+					currentFolder = currentFolder + "\\" + folderNames[i];
+					if (!Directory.Exists(currentFolder)) Directory.CreateDirectory(currentFolder);
 				}
 			}
 
@@ -194,19 +193,18 @@ namespace GarroTra.Utilities.AppDomainUtils
 
 		public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
 		{
-			var fldPath = Folder;
 			// Folder and the subfolders named in FileName are created whenever they are missing.
-			Directory.CreateDirectory(fldPath);
-			var strArray = FileName.Split('\\');
+			Directory.CreateDirectory(Folder);
+			var segments = FileName.Split('\\');
 			var path = Folder;
 			// The last segment is the file name, so the loop stops one short of it.
-			for (var i = 0; i < strArray.Length - 1; i++)
+			for (var i = 0; i < segments.Length - 1; i++)
 			{
-				path = path + "\\" + strArray[i];
+				path = path + "\\" + segments[i];
 				if (!Directory.Exists(path)) Directory.CreateDirectory(path);
 			}
 
-			var fileName = fldPath + "\\" + FileName;
+			var fileName = Folder + "\\" + FileName;
 			if (File.Exists(fileName))
 				switch (fileExistsAction)
 				{
@@ -224,7 +222,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 							do
 							{
 								var name = Path.ChangeExtension(FileName, null) + n + Path.GetExtension(FileName);
-								fileName = Path.Combine(fldPath, name);
+								fileName = Path.Combine(Folder, name);
 								n++;
 							} while (File.Exists(fileName));
 						}
@@ -235,7 +233,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 						do
 						{
 							var name = Path.ChangeExtension(FileName, null) + n + Path.GetExtension(FileName);
-							fileName = Path.Combine(fldPath, name);
+							fileName = Path.Combine(Folder, name);
 							n++;
 						} while (File.Exists(fileName));
 
@@ -260,11 +258,11 @@ namespace GarroTra.Utilities.AppDomainUtils
 			var folderPath = Path.Combine(Folder, FolderName);
 			if (!Directory.Exists(folderPath))
 			{
-				var strArray = FolderName.Split('\\');
+				var folderNames = FolderName.Split('\\');
 				var path = Folder;
-				for (var i = 0; i < strArray.Length; i++)
+				for (var i = 0; i < folderNames.Length; i++)
 				{
-					path = path + "\\" + strArray[i];
+					path = path + "\\" + folderNames[i];
 					if (!Directory.Exists(path)) Directory.CreateDirectory(path);
 				}
 			}
@@ -277,18 +275,18 @@ namespace GarroTra.Utilities.AppDomainUtils
 		/// </summary>
 		public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
 		{
-			var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			var productF48 = Properties.Resources.ApplicationData_ProductF48;
 			productF48 = ConfigAppDomain.GetValue("ApplicationData_ProductF48", productF48);
-			var folderPath = Path.Combine(str, productF48);
+			var folderPath = Path.Combine(appData, productF48);
 			if (!Directory.Exists(folderPath))
 			{
-				var strArray = productF48.Split('\\');
-				var str3 = str;
-				for (var i = 0; i < strArray.Length; i++)
+				var folderNames = productF48.Split('\\');
+				var currentFolder = appData;
+				for (var i = 0; i < folderNames.Length; i++)
 				{
-					str3 = str3 + "\\" + strArray[i];
-					if (!Directory.Exists(str3)) Directory.CreateDirectory(str3);
+					currentFolder = currentFolder + "\\" + folderNames[i];
+					if (!Directory.Exists(currentFolder)) Directory.CreateDirectory(currentFolder);
 				}
 			}
 
@@ -342,16 +340,16 @@ namespace GarroTra.Utilities.AppDomainUtils
 		public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder, string subProductFolder)
 		{
 			var folder = Path.Combine(productFolder, subProductFolder);
-			var str = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-			var folderPath = Path.Combine(str, folder);
+			var appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			var folderPath = Path.Combine(appData, folder);
 			if (!Directory.Exists(folderPath))
 			{
-				var strArray = folder.Split('\\');
-				var str2 = str;
-				for (var i = 0; i < strArray.Length; i++)
+				var folderNames = folder.Split('\\');
+				var currentFolder = appData;
+				for (var i = 0; i < folderNames.Length; i++)
 				{
-					str2 = str2 + "\\" + strArray[i];
-					if (!Directory.Exists(str2)) Directory.CreateDirectory(str2);
+					currentFolder = currentFolder + "\\" + folderNames[i];
+					if (!Directory.Exists(currentFolder)) Directory.CreateDirectory(currentFolder);
 				}
 			}
 			// Any existing file is removed before writing.
@@ -390,8 +388,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 		public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
 		{
 			var folder = Path.Combine(productFolder, subProductFolder);
-			var fullPath = GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), folder), sFileName, FileExistsAction.None);
-			return fullPath;
+			return GetFullPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), folder), sFileName, FileExistsAction.None);
 		}
 
 		/// <summary>
@@ -447,8 +444,8 @@ namespace GarroTra.Utilities.AppDomainUtils
 			var specialFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			var productF48 = Properties.Resources.ApplicationData_ProductF48;
 			var subProductF48 = Properties.Resources.ApplicationData_SubProductF48;
-			var path1 = Path.Combine(productF48, subProductF48);
-			var folderPath = Path.Combine(specialFolderPath, path1);
+			var folder = Path.Combine(productF48, subProductF48);
+			var folderPath = Path.Combine(specialFolderPath, folder);
 			var fileName = folderPath + "\\test_Permissions.txt";
 			if (Directory.Exists(folderPath))
 			{
@@ -656,15 +653,15 @@ namespace GarroTra.Utilities.AppDomainUtils
 			RemoveFromLibraryPath(application, displayName);
 			IDictionary<string, string> libraryPaths = application.ControlledApplication.GetLibraryPaths();
 			displayName = "T4B " + displayName;
-			foreach (KeyValuePair<string, string> libraryPath2 in libraryPaths)
+			foreach (KeyValuePair<string, string> entry in libraryPaths)
 			{
-				if (libraryPath2.Key.Equals(displayName))
+				if (entry.Key.Equals(displayName))
 				{
-					if (!libraryPath2.Value.Equals(libraryPath))
+					if (!entry.Value.Equals(libraryPath))
 					{
 						// The dictionary is changed inside its own foreach; the return right after
 						// keeps enumeration from continuing.
-						libraryPaths.Remove(libraryPath2);
+						libraryPaths.Remove(entry);
 						libraryPaths.Add(displayName, libraryPath);
 						application.ControlledApplication.SetLibraryPaths(libraryPaths);
 					}

@@ -17,7 +17,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 
 		public static string GetComponentLibaryPathToMetricOrImperial()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF48.LibraryPathFull", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF48.LibraryPathFull", "");
 		}
 
 		public static void SetComponentLibaryPath(string path)
@@ -33,7 +33,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 		
 		public static string GetComponentLibaryPath()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF48.LibraryPath", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF48.LibraryPath", "");
 		}
 		
 		public static void SetComponentLibaryPathDomain(string path)
@@ -51,7 +51,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 		{
 			try
 			{
-				return GetValue("GarroTra.Domain.LibraryPath", "").ToString();
+				return GetValue("GarroTra.Domain.LibraryPath", "");
 			}
 			catch
 			{
@@ -63,7 +63,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 		{
 			try
 			{
-				return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+				return GetValue("Ac.Domain.DataFolderPath", "");
 			}
 			catch
 			{
@@ -178,7 +178,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 
 		public static string GetComponentDisplayName()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF48.ComponentDisplayName", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF48.ComponentDisplayName", "");
 		}
 
 		public static void SetActiveFunction(string value)
@@ -188,12 +188,12 @@ namespace GarroTra.Utilities.AppDomainUtils
 
 		public static string GetActiveFunction()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF48.ActiveFunction", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF48.ActiveFunction", "");
 		}
 
 		public static string GetComponentName()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF48.ComponentName", "tools4revit").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF48.ComponentName", "tools4revit");
 		}
 
 		public static void SetDisplayVersion(string displayVersion)
@@ -203,7 +203,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 
 		public static string GetDisplayVersion()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF48.DisplayVersion", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF48.DisplayVersion", "");
 		}
 
 		public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -213,7 +213,7 @@ namespace GarroTra.Utilities.AppDomainUtils
 
 		public static string GetComponentProgramDataForlder()
 		{
-			return GetValue("PelreLiaRevitBidExtentionsF48.ProgramDataForlder", "").ToString();
+			return GetValue("PelreLiaRevitBidExtentionsF48.ProgramDataForlder", "");
 		}
 		
 		public static void ShowHelp()

@@ -60,68 +60,68 @@ namespace GarroTra.Utilities.ColorUtilities
 			{
 				A = 1.0;
 			}
-			double val = L;
-			double val2 = L;
-			double val3 = L;
+			double r = L;
+			double g = L;
+			double b = L;
 			// Upper chroma bound: for L <= 0.5 it is L*(1+S), otherwise L+S-L*S. Example L=0.5,
 			// S=1 gives 1.0.
-			double value = ((!(L <= 0.5)) ? (L + S - L * S) : (L * (1.0 + S)));
+			double max = L <= 0.5 ? L * (1.0 + S) : L + S - L * S;
 			// Zero only when L is 0, so the result stays black at any hue.
-			if (value > 0.0)
+			if (max > 0.0)
 			{
-				// Lower bound, mirrored around L. Example L=0.5, value=1 gives 0.
-				double num = L + L - value;
-				double num2 = (value - num) / value;
+				// Lower bound, mirrored around L. Example L=0.5, max=1 gives 0.
+				double min = L + L - max;
+				double chromaRatio = (max - min) / max;
 				H *= 6.0;
 				// Hue sector 0..5 and fraction inside it. H=1.0 gives sector 6, the same hue as 0,
 				// so it counts as sector 0.
-				int num3 = (int)H;
-				double num4 = H - (double)num3;
+				int sector = (int)H;
+				double fraction = H - sector;
 				// Ramp across the sector. Example H=0.25: H*6=1.5, sector 1, fraction 0.5.
-				double num5 = value * num2 * num4;
-				double num6 = num + num5;
-				double num7 = value - num5;
-				switch (num3)
+				double ramp = max * chromaRatio * fraction;
+				double rising = min + ramp;
+				double falling = max - ramp;
+				switch (sector)
 				{
 				case 6:
 				case 0:
-					val = value;
-					val2 = num6;
-					val3 = num;
+					r = max;
+					g = rising;
+					b = min;
 					break;
 				case 1:
-					val = num7;
-					val2 = value;
-					val3 = num;
+					r = falling;
+					g = max;
+					b = min;
 					break;
 				case 2:
-					val = num;
-					val2 = value;
-					val3 = num6;
+					r = min;
+					g = max;
+					b = rising;
 					break;
 				case 3:
-					val = num;
-					val2 = num7;
-					val3 = value;
+					r = min;
+					g = falling;
+					b = max;
 					break;
 				case 4:
-					val = num6;
-					val2 = num;
-					val3 = value;
+					r = rising;
+					g = min;
+					b = max;
 					break;
 				case 5:
-					val = value;
-					val2 = num;
-					val3 = num7;
+					r = max;
+					g = min;
+					b = falling;
 					break;
 				}
 			}
 			// Convert.ToByte rounds to nearest, with ties to even, so 0.5*255=127.5 becomes 128.
 			return new ColorRGB
 			{
-				R = System.Convert.ToByte(val * 255.0),
-				G = System.Convert.ToByte(val2 * 255.0),
-				B = System.Convert.ToByte(val3 * 255.0),
+				R = System.Convert.ToByte(r * 255.0),
+				G = System.Convert.ToByte(g * 255.0),
+				B = System.Convert.ToByte(b * 255.0),
 				A = System.Convert.ToByte(A * 255.0)
 			};
 		}
