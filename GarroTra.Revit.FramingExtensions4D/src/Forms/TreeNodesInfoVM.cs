@@ -592,7 +592,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
         }
         /// <summary>
         /// Builds a siding node set from the log set. Floor and roof hosts switch to the
-        /// "{s}_Flooring" icon folders and flooring captions. Wall hosts keep log previews with
+        /// "{host}_Flooring" icon folders and flooring captions. Wall hosts keep log previews with
         /// vertical-siding icons. The block after the branch applies to both.
         /// </summary>
         public static TreeNodesInfoVM GetSidingInfo(Classes.DataClasses.FrameHostType ft)
@@ -607,36 +607,36 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
 
             if (ft != Classes.DataClasses.FrameHostType.WallFrame)
             {
-                // s selects the icon folder: "Floor" for anything other than a roof. Example: a
+                // host selects the icon folder: "Floor" for anything other than a roof. Example: a
                 // roof gives Tree\Roof_Flooring\Common_Settings.png.
-                var s = "Floor";
+                var host = "Floor";
                 if (ft == Classes.DataClasses.FrameHostType.RoofFrame)
-                    s = "Roof";
+                    host = "Roof";
 
-                res.CommonSettings.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Common_Settings.png";
+                res.CommonSettings.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Common_Settings.png";
                 res.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-                res.WallFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Wall_Framing.png";
-                res.WindowFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Window_Framing.png";
+                res.WallFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Wall_Framing.png";
+                res.WindowFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Window_Framing.png";
                 res.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-                res.DoorFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Door_Framing.png";
+                res.DoorFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Door_Framing.png";
                 res.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-                res.OpeningFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Opening_Framing.png";
+                res.OpeningFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Opening_Framing.png";
                 res.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-                res.LConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\L_Connections.png";
-                res.TConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\T_Connections.png";
-                res.FConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Free_End_Connection.png";
-                res.VConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\V_Connections.png";
-                res.Ridge.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Ridge.png";
+                res.LConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\L_Connections.png";
+                res.TConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\T_Connections.png";
+                res.FConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Free_End_Connection.png";
+                res.VConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\V_Connections.png";
+                res.Ridge.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Ridge.png";
                 res.Nogging.PreviewResourceImage = "LogOpeningFrame";
                 // Both nogging nodes use the common-settings icon of the flooring folder.
-                res.Nogging.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Common_Settings.png";
+                res.Nogging.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Common_Settings.png";
                 res.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                res.Nogging2.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Common_Settings.png";
+                res.Nogging2.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Common_Settings.png";
                 res.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                res.VerticalNogging.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\FLFlooring.png";
+                res.VerticalNogging.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\FLFlooring.png";
                 // This caption is a literal and is not localized.
                 res.Nogging2.DisplayName = "Flooring";
-                res.Brace.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Flooring\\Bracing.png";
+                res.Brace.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Flooring\\Bracing.png";
                 res.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
 
                 res.WallFraming.IsVisible = true;
@@ -654,11 +654,11 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
                 // These localized captions replace the siding captions set before the branch.
                 res.VerticalNogging.DisplayName = Classes.Utils.FramingLocalizationUtils.GetString("glocalCaptionLongitudinalFlooring", "");
                 res.Nogging.DisplayName = Classes.Utils.FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring", "");
-                // Additional-element and cut-opening icons come from the "{s}Frame" folders used
+                // Additional-element and cut-opening icons come from the "{host}Frame" folders used
                 // by GetFloorInfo and GetRoofInfo, not from the flooring folders.
-                res.VerAdditionalElements.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}Frame\\AddVer.png";
-                res.HorAdditionalElements.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}Frame\\AddHor.png";
-                res.CutOpenings.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}Frame\\CutOpenings.png";
+                res.VerAdditionalElements.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}Frame\\AddVer.png";
+                res.HorAdditionalElements.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}Frame\\AddHor.png";
+                res.CutOpenings.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}Frame\\CutOpenings.png";
 
             }
             else
@@ -720,7 +720,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
 
         /// <summary>
         /// Builds a batten node set from the siding set. Nearly every preview becomes
-        /// "BattenOpeningFrame". Floor and roof hosts use the "{s}_Batten" icon folders; wall hosts
+        /// "BattenOpeningFrame". Floor and roof hosts use the "{host}_Batten" icon folders; wall hosts
         /// use horizontal-nailer captions and icons.
         /// </summary>
         public static TreeNodesInfoVM GetBattenInfo(Classes.DataClasses.FrameHostType ft)
@@ -745,26 +745,26 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms
 
             if (ft != Classes.DataClasses.FrameHostType.WallFrame)
             {
-                var s = "Floor";
+                var host = "Floor";
                 if (ft == Classes.DataClasses.FrameHostType.RoofFrame)
-                    s = "Roof";
+                    host = "Roof";
 
-                res.CommonSettings.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Common_Settings.png";
-                res.WallFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Wall_Framing.png";
-                res.WindowFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Window_Framing.png";
-                res.DoorFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Door_Framing.png";
-                res.OpeningFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Opening_Framing.png";
-                res.LConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\L_Connections.png";
-                res.TConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\T_Connections.png";
-                res.FConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Free_End_Connection.png";
-                res.VConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\V_Connections.png";
-                res.Ridge.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Ridge.png";
-                res.Nogging.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Noging.png";
-                res.Nogging2.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Noging.png";
-                // The vertical nogging icon comes from the "{s}Frame" folder, not from
-                // "{s}_Batten".
-                res.VerticalNogging.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}Frame\\ContinuousNoging.png";
-                res.Brace.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{s}_Batten\\Bracing.png";
+                res.CommonSettings.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Common_Settings.png";
+                res.WallFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Wall_Framing.png";
+                res.WindowFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Window_Framing.png";
+                res.DoorFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Door_Framing.png";
+                res.OpeningFraming.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Opening_Framing.png";
+                res.LConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\L_Connections.png";
+                res.TConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\T_Connections.png";
+                res.FConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Free_End_Connection.png";
+                res.VConnection.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\V_Connections.png";
+                res.Ridge.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Ridge.png";
+                res.Nogging.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Noging.png";
+                res.Nogging2.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Noging.png";
+                // The vertical nogging icon comes from the "{host}Frame" folder, not from
+                // "{host}_Batten".
+                res.VerticalNogging.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}Frame\\ContinuousNoging.png";
+                res.Brace.ResourceImage = $"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{host}_Batten\\Bracing.png";
                 res.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                 res.Nogging.DisplayName = "Batten";
                 // For floor and roof hosts, the connection previews replace the

@@ -20,8 +20,8 @@ namespace GarroTra.Revit.FramingExtensions4D.Classes.WorkShop
                     string newName = name;
                     if (tryToSetOtherNameIfFailedToSetPassedOne)
                     {
-                        string s_ = newName;
-                        while (s_.Length > 1 && char.IsDigit(s_[s_.Length - 1])) s_ = s_.Substring(0, s_.Length - 1);
+                        string baseName = newName;
+                        while (baseName.Length > 1 && char.IsDigit(baseName[baseName.Length - 1])) baseName = baseName.Substring(0, baseName.Length - 1);
                         for (int i = 1; i <= 50; i++)
                         {
                             try
@@ -31,8 +31,8 @@ namespace GarroTra.Revit.FramingExtensions4D.Classes.WorkShop
                                 else
                                 {
                                     // Ensures a single space before the counter.
-                                    if (s_[s_.Length - 1] != ' ') s_ += " ";
-                                    newName = s_ + i.ToString();
+                                    if (baseName[baseName.Length - 1] != ' ') baseName += " ";
+                                    newName = baseName + i.ToString();
                                 }
                             }
                             catch { newName = name + i.ToString(); }

@@ -10,7 +10,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning {
         private bool _back;
         private bool _front = true;
         private bool _side = true;
-        private bool _isMainGeomentryFrontEnabled = true;
+        private bool _isMainGeomentryFrontReadOnly = true;
 
         /// <summary>
         /// Параметры вывода размеров видимых элементов.
@@ -58,19 +58,18 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.FramingDimensioning {
         public event PropertyChangedEventHandler PropertyChanged;
 
         protected void OnPropertyChanged(string name) {
-            var handler = PropertyChanged;
-            handler?.Invoke(this, new PropertyChangedEventArgs(name));
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
         }
 
         /// <summary>
-        /// Despite its backing field's name, true means the Front option is locked; it is rebuilt
-        /// from Side and Back and so is not serialized.
+        /// True means the Front option is locked; it is rebuilt from Side and Back and so is not
+        /// serialized.
         /// </summary>
         [System.Xml.Serialization.XmlIgnore]
         public bool IsMainGeomentryFrontReadOnly {
-            get => _isMainGeomentryFrontEnabled;
+            get => _isMainGeomentryFrontReadOnly;
             set {
-                _isMainGeomentryFrontEnabled = value;
+                _isMainGeomentryFrontReadOnly = value;
                 OnPropertyChanged("IsMainGeomentryFrontReadOnly");
             }
         }

@@ -82,10 +82,10 @@ public partial class CollapsableAsyncMainView : Window
 
     public override void OnApplyTemplate()
     {
-        var btnClose = GetTemplateChild("btnCollapse");
-        if (btnClose != null)
+        var btnCollapse = GetTemplateChild("btnCollapse");
+        if (btnCollapse != null)
         {
-            ((Button)btnClose).Click += btnCollapseClick;
+            ((Button)btnCollapse).Click += btnCollapseClick;
         }
         base.OnApplyTemplate();
     }
@@ -96,11 +96,11 @@ public partial class CollapsableAsyncMainView : Window
     public void SetStartAsCollapsed()
     {
         _startCollapsed = true;
-        var btnClose = GetTemplateChild("btnCollapse");
+        var btnCollapse = GetTemplateChild("btnCollapse");
         Width = _widthCollapsed;
-        if (btnClose != null)
+        if (btnCollapse != null)
         {
-            (((Button)btnClose).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
+            (((Button)btnCollapse).Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
         }
     }
     public bool IsCollapsed()

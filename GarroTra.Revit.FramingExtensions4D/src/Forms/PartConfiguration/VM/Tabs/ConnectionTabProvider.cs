@@ -2,7 +2,6 @@ using Ac.Mui;
 using GarroTra.CommonControls.UI.TreeConfiguration.Classes;
 using GarroTra.Wpf.Extensions.Base;
 using GarroTra.Wpf.Extensions.EventsHandlers.WeakAction;
-using System;
 
 namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {
@@ -16,7 +15,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             TAG = "PartConnectionSettingsWithSecondaryTab";
             DisplayName = Localization.GetString("globalCaptionTConnectionInnerSheating");
 
-            BaseImagePath = String.Format(@"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\T\");
+            BaseImagePath = @"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\T\";
             BaseImageName = "TConnectionTree_Tab1";
             SetDefaultImages();
         }

@@ -1,7 +1,6 @@
 using GarroTra.CommonControls.UI.TreeConfiguration.Classes;
 using Ac.Mui;
 using GarroTra.Wpf.Extensions.EventsHandlers.WeakAction;
-using System;
 
 namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {
@@ -16,7 +15,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             TAG = "SheathingDimensionsTree_Tab1";
             DisplayName = Localization.GetString("globalCaptionSheatingDimensions");
 
-            BaseImagePath = String.Format(@"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheatingDimensions\");
+            BaseImagePath = @"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheatingDimensions\";
             BaseImageName = "SheathingDimensionsTree_Tab1";
             SetDefaultImages();
         }

@@ -1,4 +1,3 @@
-using System;
 using Ac.Mui;
 
 namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F
@@ -14,7 +13,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F
             TAG = "PartEndConnectionSettingsTab";
             DisplayName = Localization.GetString("globalCaptionStartEndConnectionOuterSheathing");
             
-            BaseImagePath = String.Format(@"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\EndConnection\Start-End-Connection-Outer\");
+            BaseImagePath = @"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\EndConnection\Start-End-Connection-Outer\";
             BaseImageName = "EndConnectionTree_Tab2";
             SetDefaultImages();
         }

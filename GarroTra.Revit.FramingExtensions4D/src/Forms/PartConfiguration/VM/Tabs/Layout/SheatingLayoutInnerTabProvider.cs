@@ -15,7 +15,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Lay
             // The caption is blank when the key has no translation.
             DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
 
-            BaseImagePath = string.Format(@"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\");
+            BaseImagePath = @"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\";
             BaseImageName = "Sheathing_LayoutTree_Tab1";
             SetDefaultImages();
         }

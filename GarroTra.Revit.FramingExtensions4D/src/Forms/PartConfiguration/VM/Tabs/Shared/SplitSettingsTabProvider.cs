@@ -15,7 +15,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Sha
             TAG = "SplitSettingsTab";
             // "Special Layout" is the caption used when no localized text is found.
             DisplayName = FramingLocalizationUtils.GetString("globalCaptionSpecialLayout", "Special Layout");
-            BaseImagePath = string.Format(@"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\");
+            BaseImagePath = @"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\SheathingLayout\";
             BaseImageName = "Sheathing_LayoutTree_Tab2";
             SetDefaultImages();
         }

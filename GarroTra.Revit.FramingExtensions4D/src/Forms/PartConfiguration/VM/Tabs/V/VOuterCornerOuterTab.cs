@@ -1,4 +1,3 @@
-using System;
 using Ac.Mui;
 
 namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V
@@ -14,7 +13,7 @@ namespace GarroTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V
             TAG = "PartConnectionSettingsWithSecondaryTab";
             DisplayName = Localization.GetString("globalCaptionOuterOutterSheating");
 
-            BaseImagePath = String.Format(@"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\V\Outer-Corner-Outer-Sheating\");
+            BaseImagePath = @"pack://application:,,,/GarroTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\Images\Tabs\V\Outer-Corner-Outer-Sheating\";
             BaseImageName = "LConnectionTree_Tab3";
             SetDefaultImages();
         }
